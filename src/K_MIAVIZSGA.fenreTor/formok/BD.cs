@@ -32,18 +32,18 @@ namespace Kemias
         public static int kepnyitva = 0;
         public static void Compact()
             {
-            string a = Application.StartupPath + "\\kemia.mdb";
-            string b = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\kemia.mdb" + ";Jet OLEDB:Database Password=DB_PASSWORD";
-            string c = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\tmp.mdb" + ";Jet OLEDB:Database Password=DB_PASSWORD";
+            string a = Path.Combine(Application.StartupPath, "kemia.mdb");
+            string b = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(Application.StartupPath, "kemia.mdb") + ";Jet OLEDB:Database Password=DB_PASSWORD";
+            string c = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(Application.StartupPath, "tmp.mdb") + ";Jet OLEDB:Database Password=DB_PASSWORD";
 
-            if (File.Exists(Application.StartupPath + "\\tmp.mdb"))
-                File.Delete(Application.StartupPath + "\\tmp.mdb");
+            if (File.Exists(Path.Combine(Application.StartupPath, "tmp.mdb")))
+                File.Delete(Path.Combine(Application.StartupPath, "tmp.mdb"));
 
             JRO.JetEngine jro = new JRO.JetEngine();
             jro.CompactDatabase(b, c);
 
             File.Delete(a);
-            File.Move(Application.StartupPath + "\\tmp.mdb", a);
+            File.Move(Path.Combine(Application.StartupPath, "tmp.mdb"), a);
             }
         private static string DiakFajl(string nev)
             {
@@ -57,16 +57,16 @@ namespace Kemias
             {
             string a = DiakFajl(azonosito);
             string b = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + a + ";Jet OLEDB:Database Password=DB_PASSWORD";
-            string c = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\tmp2.mdb" + ";Jet OLEDB:Database Password=DB_PASSWORD";
+            string c = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(Application.StartupPath, "tmp2.mdb") + ";Jet OLEDB:Database Password=DB_PASSWORD";
 
-            if (File.Exists(Application.StartupPath + "\\tmp2.mdb"))
-                File.Delete(Application.StartupPath + "\\tmp2.mdb");
+            if (File.Exists(Path.Combine(Application.StartupPath, "tmp2.mdb")))
+                File.Delete(Path.Combine(Application.StartupPath, "tmp2.mdb"));
 
             JRO.JetEngine jro = new JRO.JetEngine();
             jro.CompactDatabase(b, c);
 
             File.Delete(a);
-            File.Move(Application.StartupPath + "\\tmp2.mdb", a);
+            File.Move(Path.Combine(Application.StartupPath, "tmp2.mdb"), a);
             }
         public static void masolas()
             {
@@ -131,7 +131,7 @@ namespace Kemias
 
         public static void Betoltes()
             {
-            string sConnection = "Driver={Microsoft Access Driver (*.mdb)};DBQ=" + Application.StartupPath + "\\kemia.mdb" + " ;PWD=DB_PASSWORD;";
+            string sConnection = "Driver={Microsoft Access Driver (*.mdb)};DBQ=" + Path.Combine(Application.StartupPath, "kemia.mdb") + " ;PWD=DB_PASSWORD;";
 
 
             try
