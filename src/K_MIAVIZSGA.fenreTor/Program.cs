@@ -1,3 +1,5 @@
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Kemias.Tests")]
+
 namespace Kemias
 {
     using System;
@@ -10,6 +12,7 @@ namespace Kemias
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            BD.Compact();
             Application.Run(new Form3());
         }
     }

@@ -7,6 +7,7 @@ namespace Kemias
     public class Form3 : Form
     {
         public static int nehezseg = 1;
+        private Button btMasolat;
         private Button btStart;
         private ComboBox cbFeladat;
         private ComboBox cbFeladatsor;
@@ -35,6 +36,15 @@ namespace Kemias
             }
             MessageBox.Show("Sikertelen belépés: üres vagy hibás azonosító, jelszó!");
             return false;
+        }
+
+        private void btMasolat_Click(object sender, EventArgs e)
+        {
+            if (this.Belepes())
+            {
+                BD.masolas();
+                MessageBox.Show("Elkészült a saját másolat: " + BD.azonosito + ".mdb");
+            }
         }
 
         private void btStart_Click(object sender, EventArgs e)
@@ -87,6 +97,12 @@ namespace Kemias
             this.btStart.Text = "Start";
             this.btStart.Click += new EventHandler(this.btStart_Click);
             base.Controls.Add(this.btStart);
+            this.btMasolat = new Button();
+            this.btMasolat.Location = new Point(110, 209);
+            this.btMasolat.Size = new Size(180, 23);
+            this.btMasolat.Text = "Saját másolat";
+            this.btMasolat.Click += new EventHandler(this.btMasolat_Click);
+            base.Controls.Add(this.btMasolat);
             base.AcceptButton = this.btStart;
             base.ClientSize = new Size(310, 250);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
