@@ -6,7 +6,7 @@ namespace Kemias
 
     public class Form3 : Form
     {
-        public static int nehezseg = 1;
+        public static int nehezseg;
         private Button btMasolat;
         private Button btStart;
         private ComboBox cbFeladat;
