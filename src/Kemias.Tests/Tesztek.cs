@@ -98,10 +98,7 @@ namespace Kemias.Tests
         [Test]
         public void Belepes_a_menubol()
         {
-            Form3 menu = new Form3();
-            menu.Show();
-            Mezo<TextBox>(menu, "tbAzonosito").Text = "kovacs.anna";
-            Mezo<TextBox>(menu, "tbJelszo").Text = "rossz";
+            Form3 menu = Menu("kovacs.anna", "rossz");
             Mezo<ComboBox>(menu, "cbFeladat").SelectedIndex = 1;
             Button start = Mezo<Button>(menu, "btStart");
 
@@ -121,15 +118,12 @@ namespace Kemias.Tests
         [Test]
         public void Sajat_masolat_a_menubol()
         {
-            Form3 menu = new Form3();
-            menu.Show();
-            Mezo<TextBox>(menu, "tbAzonosito").Text = "nagy.peter";
-            Mezo<TextBox>(menu, "tbJelszo").Text = "szen12";
+            Form3 menu = Menu("nagy.peter", "szen12");
             Mezo<Button>(menu, "btMasolat").PerformClick();
             Assert.AreEqual(1, this.modalisok.Count, "az üzenet, hogy elkészült");
             menu.Close();
 
-            List<string> tablak = Lekerdez("select name from sqlite_master where type = 'table' order by name", "nagy.peter.mdb").Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
+            List<string> tablak = Elso_oszlop("select name from sqlite_master where type = 'table' order by name", "nagy.peter.mdb");
             Assert.AreEqual(new[] { "eredmeny", "felhasznalok" }, tablak);
             Assert.AreEqual(2, Lekerdez("select * from felhasznalok", "nagy.peter.mdb").Rows.Count);
         }
@@ -151,7 +145,7 @@ namespace Kemias.Tests
             for (int i = 0; i < esetek.GetLength(0); i++)
             {
                 Belep(int.Parse(esetek[i, 0]), int.Parse(esetek[i, 1]));
-                List<string> nevek = Lekerdez("select nev from " + esetek[i, 2]).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
+                List<string> nevek = Elso_oszlop("select nev from " + esetek[i, 2], "kemia.mdb");
                 Assert.AreEqual(BD.mennyi, BD.dt.Rows.Count);
                 foreach (DataRow sor in BD.dt.Rows)
                 {
@@ -236,6 +230,21 @@ namespace Kemias.Tests
             Assert.IsTrue(ablak.Visible);
             Kattint(kep);
             kviz.Close();
+        }
+
+        private static List<string> Elso_oszlop(string sql, string fajl)
+        {
+            return Lekerdez(sql, fajl).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
+        }
+
+        // The menu as the student fills it in.
+        private static Form3 Menu(string azonosito, string jelszo)
+        {
+            Form3 menu = new Form3();
+            menu.Show();
+            Mezo<TextBox>(menu, "tbAzonosito").Text = azonosito;
+            Mezo<TextBox>(menu, "tbJelszo").Text = jelszo;
+            return menu;
         }
 
         private static void Belep(int modok, int nehezseg)
