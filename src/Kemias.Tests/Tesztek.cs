@@ -83,7 +83,7 @@ namespace Kemias.Tests
             RichTextBox be = Mezo<RichTextBox>(kviz, "richTextBox1");
             List<string> visszajelzesek = new List<string>();
             gomb.PerformClick();
-            for (int i = 0; i < BD.mennyi; i++)
+            for (int i = 0; i < BD.dt.Rows.Count; i++)
             {
                 be.Text = valasz(BD.dt.Rows[i]);
                 gomb.PerformClick();
@@ -151,6 +151,23 @@ namespace Kemias.Tests
                 {
                     CollectionAssert.Contains(nevek, sor[1], esetek[i, 2]);
                 }
+            }
+
+            // Tables shorter than BD.mennyi give a shorter round, not an error.
+            string fajl = Path.Combine(Application.StartupPath, "kemia.mdb");
+            File.Copy(fajl, fajl + ".teljes", true);
+            try
+            {
+                Lekerdez("delete from anyag2 where azon > 4");
+                Lekerdez("delete from vegyuletek where azon > 4");
+                Belep(1, 1);
+                Assert.AreEqual(4, BD.dt.Rows.Count);
+                Belep(0, 1);
+                Assert.AreEqual(4, Kor(1, r => "H2X").Count);
+            }
+            finally
+            {
+                File.Copy(fajl + ".teljes", fajl, true);
             }
         }
 

@@ -175,7 +175,7 @@ namespace Kemias
                 dt = new DataTable();
                 dt = dte.Clone();
                 dt.Clear();
-                for (int i = 0; i < mennyi; i++)
+                for (int i = 0; i < mennyi && i < dv.Count; i++)
                     {
                     DataRow ujsor = dt.NewRow();
 
@@ -207,7 +207,7 @@ namespace Kemias
                 dt = new DataTable();
                 dt = dte.Clone();
                 dt.Clear();
-                for (int i = 0; i < mennyi; i++)
+                for (int i = 0; i < mennyi && i < dv.Count; i++)
                     {
                     DataRow ujsor = dt.NewRow();
 

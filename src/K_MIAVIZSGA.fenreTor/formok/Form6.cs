@@ -107,7 +107,7 @@ namespace Kemias
             {
                 this.gomb = 0;
                 this.button3.Text = "Ok";
-                if (this.akt < (BD.mennyi - 1))
+                if (this.akt < (BD.dt.Rows.Count - 1))
                 {
                     this.Next();
                     this.ezelott = "";
@@ -238,7 +238,7 @@ namespace Kemias
         private void megjelenit()
         {
             this.richTextBox4.Text = "";
-            this.label1.Text = (this.akt + 1) + ". kérdés a " + BD.mennyi + " kérdésből";
+            this.label1.Text = (this.akt + 1) + ". kérdés a " + BD.dt.Rows.Count + " kérdésből";
             if (this.tipus == 2)
             {
                 this.keplet2(this.dr[2].ToString());
@@ -261,14 +261,14 @@ namespace Kemias
             str = str + "------------------------------------\r\n";
             if (this.tipus == 1)
             {
-                for (int i = 0; i < BD.mennyi; i++)
+                for (int i = 0; i < BD.dt.Rows.Count; i++)
                 {
                     str = str + BD.dt.Rows[i][1] + " ... " + BD.dt.Rows[i][6] + " ... " + BD.dt.Rows[i][7] + "\r\n";
                 }
             }
             else if (this.tipus == 2)
             {
-                for (int i = 0; i < BD.mennyi; i++)
+                for (int i = 0; i < BD.dt.Rows.Count; i++)
                 {
                     str = str + BD.dt.Rows[i][2] + " ... " + BD.dt.Rows[i][6] + " ... " + BD.dt.Rows[i][7] + "\r\n";
                 }
