@@ -124,11 +124,11 @@ namespace Kemias
 
         private void ellenoriz()
         {
-            string str = this.richTextBox1.Text.Trim();
-            BD.dt.Rows[this.akt][6] = str;
+            string valasz = this.richTextBox1.Text.Trim();
+            BD.dt.Rows[this.akt][6] = valasz;
             if (this.tipus == 1)
             {
-                if (str == BD.dt.Rows[this.akt][2].ToString())
+                if (valasz == BD.dt.Rows[this.akt][2].ToString())
                 {
                     this.jo++;
                     BD.dt.Rows[this.akt][7] = "Jó";
@@ -140,7 +140,7 @@ namespace Kemias
             }
             else if (this.tipus == 2)
             {
-                if (str.ToUpper() == BD.dt.Rows[this.akt][1].ToString().ToUpper())
+                if (valasz.ToUpper() == BD.dt.Rows[this.akt][1].ToString().ToUpper())
                 {
                     this.jo++;
                     BD.dt.Rows[this.akt][7] = "Jó";
@@ -256,70 +256,70 @@ namespace Kemias
         private void mentes()
         {
             DateTime now = DateTime.Now;
-            string str = "------------------------------------\r\n";
-            str = str + "Jó válaszok száma: " + this.jo + "\r\n";
-            str = str + "------------------------------------\r\n";
+            string eredmeny = "------------------------------------\r\n";
+            eredmeny = eredmeny + "Jó válaszok száma: " + this.jo + "\r\n";
+            eredmeny = eredmeny + "------------------------------------\r\n";
             if (this.tipus == 1)
             {
                 for (int i = 0; i < BD.dt.Rows.Count; i++)
                 {
-                    str = str + BD.dt.Rows[i][1] + " ... " + BD.dt.Rows[i][6] + " ... " + BD.dt.Rows[i][7] + "\r\n";
+                    eredmeny = eredmeny + BD.dt.Rows[i][1] + " ... " + BD.dt.Rows[i][6] + " ... " + BD.dt.Rows[i][7] + "\r\n";
                 }
             }
             else if (this.tipus == 2)
             {
                 for (int i = 0; i < BD.dt.Rows.Count; i++)
                 {
-                    str = str + BD.dt.Rows[i][2] + " ... " + BD.dt.Rows[i][6] + " ... " + BD.dt.Rows[i][7] + "\r\n";
+                    eredmeny = eredmeny + BD.dt.Rows[i][2] + " ... " + BD.dt.Rows[i][6] + " ... " + BD.dt.Rows[i][7] + "\r\n";
                 }
             }
             this.richTextBox2.ScrollBars = RichTextBoxScrollBars.Vertical;
             this.richTextBox2.SelectionAlignment = HorizontalAlignment.Left;
-            this.richTextBox2.Text = str;
+            this.richTextBox2.Text = eredmeny;
             OdbcCommand command = new OdbcCommand();
             command.Connection = BD.co;
-            string str2 = "Hiba";
+            string tipusNev = "Hiba";
             if (this.tipus == 1)
             {
-                str2 = "Vegyület képlete";
+                tipusNev = "Vegyület képlete";
             }
             if (this.tipus == 2)
             {
-                str2 = "Vegyület neve";
+                tipusNev = "Vegyület neve";
             }
-            string str3 = "Hiba";
+            string nehezsegNev = "Hiba";
             if (Form3.nehezseg == 1)
             {
-                str3 = "Kezdő";
+                nehezsegNev = "Kezdő";
             }
             if (Form3.nehezseg == 2)
             {
-                str3 = "Normál";
+                nehezsegNev = "Normál";
             }
-            string str4 = now.ToShortDateString();
-            string str5 = now.ToLongTimeString();
-            int num2 = this.jo * 10;
-            string str6 = "Valami nem jó";
+            string datum = now.ToShortDateString();
+            string ora = now.ToLongTimeString();
+            int teljesitmeny = this.jo * 10;
+            string mod = "Valami nem jó";
             if (BD.teszt == 1)
             {
-                str6 = "Teszt";
+                mod = "Teszt";
             }
             else if (BD.teszt == 0)
             {
-                str6 = "Gyakorlás";
+                mod = "Gyakorlás";
             }
-            string str7 = "insert into eredmeny(azonosito,nev,osztaly,teljesitmeny,eredmeny,mod,datum,ora,tipus,nehezseg) values (?,?,?,?,?,?,?,?,?,?)";
-            command.CommandText = str7;
+            string sql = "insert into eredmeny(azonosito,nev,osztaly,teljesitmeny,eredmeny,mod,datum,ora,tipus,nehezseg) values (?,?,?,?,?,?,?,?,?,?)";
+            command.CommandText = sql;
             command.Parameters.AddWithValue("@azonosito", Convert.ToString(BD.azonosito));
             command.Parameters.AddWithValue("@nev", Convert.ToString(BD.diak));
             command.Parameters.AddWithValue("@osztaly", Convert.ToString(BD.osztaly));
-            command.Parameters.AddWithValue("@teljesitmeny", num2.ToString());
-            command.Parameters.AddWithValue("@eredmeny", str);
-            command.Parameters.AddWithValue("@mod", str6);
-            command.Parameters.AddWithValue("@datum", str4);
-            command.Parameters.AddWithValue("@ora", str5);
-            command.Parameters.AddWithValue("@tipus", str2);
-            command.Parameters.AddWithValue("@nehezseg", str3);
+            command.Parameters.AddWithValue("@teljesitmeny", teljesitmeny.ToString());
+            command.Parameters.AddWithValue("@eredmeny", eredmeny);
+            command.Parameters.AddWithValue("@mod", mod);
+            command.Parameters.AddWithValue("@datum", datum);
+            command.Parameters.AddWithValue("@ora", ora);
+            command.Parameters.AddWithValue("@tipus", tipusNev);
+            command.Parameters.AddWithValue("@nehezseg", nehezsegNev);
             try
             {
                 command.ExecuteNonQuery();
