@@ -175,17 +175,17 @@ namespace Kemias
         {
             for (int i = 0; i < keplet.Length; i++)
             {
-                int num2;
+                int szamjegy;
                 try
                 {
                     int.Parse(keplet.Substring(i, 1));
-                    num2 = 1;
+                    szamjegy = 1;
                 }
                 catch (Exception)
                 {
-                    num2 = 0;
+                    szamjegy = 0;
                 }
-                if (num2 == 1)
+                if (szamjegy == 1)
                 {
                     this.richTextBox2.AppendText(keplet.Substring(i, 1));
                     this.richTextBox2.Select(this.richTextBox2.Text.Length - 1, 1);
@@ -193,7 +193,7 @@ namespace Kemias
                     this.richTextBox2.Select(this.richTextBox2.Text.Length, 0);
                     this.richTextBox2.SelectionCharOffset = 0;
                 }
-                if (num2 == 0)
+                if (szamjegy == 0)
                 {
                     this.richTextBox2.AppendText(keplet.Substring(i, 1));
                 }
@@ -208,17 +208,17 @@ namespace Kemias
             this.richTextBox4.DeselectAll();
             for (int i = 0; i < keplet.Length; i++)
             {
-                int num2;
+                int szamjegy;
                 try
                 {
                     int.Parse(keplet.Substring(i, 1));
-                    num2 = 1;
+                    szamjegy = 1;
                 }
                 catch (Exception)
                 {
-                    num2 = 0;
+                    szamjegy = 0;
                 }
-                if (num2 == 1)
+                if (szamjegy == 1)
                 {
                     this.richTextBox4.AppendText(keplet.Substring(i, 1));
                     this.richTextBox4.Select(this.richTextBox4.Text.Length - 1, 1);
@@ -226,7 +226,7 @@ namespace Kemias
                     this.richTextBox4.Select(this.richTextBox2.Text.Length, 0);
                     this.richTextBox4.SelectionCharOffset = -25;
                 }
-                if (num2 == 0)
+                if (szamjegy == 0)
                 {
                     this.richTextBox4.AppendText(keplet.Substring(i, 1));
                     this.richTextBox4.Select(this.richTextBox4.Text.Length - 1, 1);
@@ -369,26 +369,26 @@ namespace Kemias
                 string text = this.richTextBox1.Text;
                 if (text.Length > this.ezelott.Length)
                 {
-                    int num = 0;
-                    int num2 = 0;
-                    int num3 = 0;
-                    char[] chArray = this.ezelott.ToCharArray();
-                    char[] chArray2 = text.ToCharArray();
-                    for (int i = 0; i < (text.Length - 1) && i < chArray.Length; i++)
+                    int szamjegy = 0;
+                    int beszurtSzamjegy = 0;
+                    int valtozott = 0;
+                    char[] regi = this.ezelott.ToCharArray();
+                    char[] uj = text.ToCharArray();
+                    for (int i = 0; i < (text.Length - 1) && i < regi.Length; i++)
                     {
-                        if (chArray[i] != chArray2[i])
+                        if (regi[i] != uj[i])
                         {
-                            num3 = 1;
+                            valtozott = 1;
                             try
                             {
                                 int.Parse(this.richTextBox1.Text.Substring(i, 1));
-                                num2 = 1;
+                                beszurtSzamjegy = 1;
                             }
                             catch (Exception)
                             {
-                                num2 = 0;
+                                beszurtSzamjegy = 0;
                             }
-                            if (num2 == 1)
+                            if (beszurtSzamjegy == 1)
                             {
                                 this.richTextBox1.Select(i, 1);
                                 this.richTextBox1.SelectionCharOffset = -5;
@@ -396,7 +396,7 @@ namespace Kemias
                                 this.richTextBox1.Select(i + 1, 0);
                                 this.richTextBox1.SelectionCharOffset = 0;
                             }
-                            if (num2 == 0)
+                            if (beszurtSzamjegy == 0)
                             {
                                 this.richTextBox1.Select(i, 1);
                                 this.richTextBox1.SelectionCharOffset = 0;
@@ -407,18 +407,18 @@ namespace Kemias
                             break;
                         }
                     }
-                    if (num3 == 0)
+                    if (valtozott == 0)
                     {
                         try
                         {
                             int.Parse(this.richTextBox1.Text.Substring(this.i, 1));
-                            num = 1;
+                            szamjegy = 1;
                         }
                         catch (Exception)
                         {
-                            num = 0;
+                            szamjegy = 0;
                         }
-                        if (num == 1)
+                        if (szamjegy == 1)
                         {
                             this.richTextBox1.Select(this.i, 1);
                             this.richTextBox1.SelectionCharOffset = -5;
@@ -428,9 +428,9 @@ namespace Kemias
                         }
                         this.i++;
                     }
-                    if (num3 == 1)
+                    if (valtozott == 1)
                     {
-                        num3 = 0;
+                        valtozott = 0;
                     }
                 }
                 if (text.Length < this.ezelott.Length)
