@@ -152,7 +152,7 @@ namespace Kemias
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Form6_Load(object sender, EventArgs e)
         {
             this.akt = 0;
             this.dr = BD.dt.Rows[this.akt];
@@ -640,7 +640,7 @@ namespace Kemias
             base.Name = "Form6";
             base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Vegyületek";
-            base.Load += new System.EventHandler(this.Form1_Load);
+            base.Load += new System.EventHandler(this.Form6_Load);
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
