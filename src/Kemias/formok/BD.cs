@@ -70,8 +70,7 @@ namespace Kemias
             }
         public static void masolas()
             {
-            string aa =azonosito;
-            string destFile = DiakFajl(aa);
+            string destFile = DiakFajl(azonosito);
             co.Close();
             string sourcePath = "kemia.mdb";
 
@@ -164,8 +163,7 @@ namespace Kemias
                 dte = new DataTable();
                 da.Fill(dte);
                 maxKerdes = dte.Rows.Count;
-                int i64 = (int)DateTime.Now.ToBinary();
-                Random rnd = new Random(i64);
+                Random rnd = new Random((int)DateTime.Now.ToBinary());
                 for (int i = 0; i < dte.Rows.Count; i++)
                     {
                     dte.Rows[i]["szam"] = rnd.Next(1, 200);
@@ -196,8 +194,7 @@ namespace Kemias
                 dte = new DataTable();
                 da.Fill(dte);
                 maxKerdes = dte.Rows.Count;
-                int i64 = (int)DateTime.Now.ToBinary();
-                Random rnd = new Random(i64);
+                Random rnd = new Random((int)DateTime.Now.ToBinary());
                 for (int i = 0; i < dte.Rows.Count; i++)
                     {
                     dte.Rows[i]["szam"] = rnd.Next(1, 200);
